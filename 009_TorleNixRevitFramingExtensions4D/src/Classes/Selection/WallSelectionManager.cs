@@ -1,0 +1,36 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
+using TorleNix.ElementUtils;
+using System.Collections.Generic;
+
+namespace TorleNix.Revit.FramingExtensions4D.Classes.Selection
+{
+    public static class WallSelectionManager
+    {
+        /// <summary>
+        /// Returns an empty list, never null, when nothing matching is selected.
+        /// </summary>
+        public static List<Wall> GetWallsFromSelection(UIDocument uiDoc)
+        {
+            var allowedCategories = GLOBAL_STATE.GetBuiltinCategoriesOfToolInt(false);
+            var selectedWalls = SelectionUtils.GetElementsFromSelection(uiDoc, allowedCategories, (ISelectionFilter)null);
+            return ElementWallsToWalls(selectedWalls);
+        }
+
+        private static List<Wall> ElementWallsToWalls(List<Element> selectedWalls)
+        {
+            var r = new List<Wall>();
+            foreach (var w in selectedWalls)
+            {
+                // The category filter can still admit elements that are not Wall instances, so
+                // each element is type-checked and anything else is dropped rather than cast.
+                if (w is Wall wall)
+                {
+                    r.Add(wall);
+                }
+            }    
+            return r;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using TorleNix.CommonControls.UI.TreeConfiguration.Classes;
+using TorleNix.Revit.FramingExtensions4D.Classes.Constants;
+
+namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
+{
+    /// <summary>
+    /// Plain tab carrying only a display name and tag; it has no preview pictures.
+    /// </summary>
+    public class TreeWindowTab : TreeViewTabProviderBase
+    {
+        public TreeWindowTab(string displayName, string tag)
+        {
+            TAG = tag;
+            DisplayName = displayName;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Drawing;
+using ZXing;
+using ZXing.Common;
+using ZXing.OneD;
+using ZXing.QrCode;
+using ZXing.Rendering;
+
+namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
+{
+    public class BarcodeImageGenerator
+    {
+        private int _w = 600;
+        private int _h = 200;
+
+        public BarcodeImageGenerator(int w, int h)
+        {
+            this._w = w;
+            this._h = h;
+        }
+
+        public Bitmap GenerateBarcode(string codedMessage)
+        {
+            Bitmap result = null;
+            try
+            {
+                // PureBarcode leaves out the human-readable text under the bars, and Margin 0 adds
+                // no quiet zone, so the image holds only bars at 600 by 200 pixels.
+                var writer = new BarcodeWriter<Bitmap>()
+                {
+                    Format = BarcodeFormat.CODE_128,
+                    Renderer = new BitmapRenderer(),
+                    Options = new Code128EncodingOptions()
+                    {
+                        Height = 200,
+                        Width = 600,
+                        Margin = 0,
+                        PureBarcode = true,
+                    }
+                };
+                // Any exception from encoding or rendering is swallowed, so callers must handle a
+                // null bitmap.
+                return writer.Write(codedMessage);
+            }
+            catch (Exception)
+            {
+
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using ZXing;
+using ZXing.Common;
+using ZXing.QrCode;
+using ZXing.QrCode.Internal;
+
+namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode;
+
+public class QrImageGenerator
+{
+    private int _w = 200;
+    private int _h = 200;
+    public QrImageGenerator(int w , int h)
+    {
+        _w = w;
+        _h = h;
+    }
+    public System.Drawing.Bitmap GenerateQrCode(string codedMessage)
+    {
+        System.Drawing.Bitmap qrCodeImage = null;
+        try
+        {
+
+            var bitRenderer = new ZXing.Rendering.BitmapRenderer();
+            // Margin is zero, so the image has no quiet zone; error correction H keeps the code
+            // readable if part of it is damaged.
+            BarcodeWriter<System.Drawing.Bitmap> qrCode = new BarcodeWriter<System.Drawing.Bitmap>
+            {
+                Format = BarcodeFormat.QR_CODE,
+                Renderer = bitRenderer,
+                Options = new QrCodeEncodingOptions
+                {
+                    Margin = 0,
+                    Height = _h,
+                    Width = _w,
+                    ErrorCorrection = ErrorCorrectionLevel.H
+                }
+            };
+            // Any exception from the writer, including one for a null or empty message or a
+            // non-positive size, is swallowed, so callers get null and must check for it.
+            return qrCode.Write(codedMessage);
+        }
+        catch (Exception)
+        {
+        }
+        return qrCodeImage;
+    }
+}
