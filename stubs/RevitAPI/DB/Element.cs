@@ -1,0 +1,58 @@
+// Stand-in for the Revit API (Autodesk.Revit.DB), the host program, which is not on these machines.
+// It holds only the members that the parts call.
+namespace Autodesk.Revit.DB
+{
+    public class ElementId
+    {
+        public ElementId(int id)
+        {
+            IntegerValue = id;
+        }
+
+        public int IntegerValue { get; }
+
+        public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
+
+        public override int GetHashCode() => IntegerValue;
+
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public class Element
+    {
+        public Element(ElementId id)
+        {
+            Id = id;
+        }
+
+        public ElementId Id { get; }
+    }
+
+    public class ElementType : Element
+    {
+        public ElementType(ElementId id) : base(id)
+        {
+        }
+    }
+
+    public class FamilySymbol : ElementType
+    {
+        public FamilySymbol(ElementId id) : base(id)
+        {
+        }
+    }
+
+    public class Dimension : Element
+    {
+        public Dimension(ElementId id) : base(id)
+        {
+        }
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(ElementId id) : base(id)
+        {
+        }
+    }
+}
