@@ -1,8 +1,5 @@
-using TorleNix.Utilities.AssemblyUtils;
-using Ac.ExtensionsData;
 using TorleNix.Utilities.SerializationUtils;
 using TorleNix.Utilities.Properties;
-using TorleNix.Utilities.TraceLogUtils;
 using TorleNix.Utilities.WebUtils;
 using Autodesk.Revit.UI;
 using System;

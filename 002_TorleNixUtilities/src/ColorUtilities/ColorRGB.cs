@@ -54,9 +54,8 @@ namespace TorleNix.Utilities.ColorUtilities
         }
 
         /// <summary>
-        /// H, S, L and A are fractions in 0..1. H of 1.0 gives sextant 6, which no case matches, so
-        /// the result is grey at lightness L. Values that push a channel past 1.0 make
-        /// Convert.ToByte throw OverflowException.
+        /// H, S, L and A are fractions in 0..1; H of 1.0 is a full turn, the same hue as 0. Values
+        /// that push a channel past 1.0 make Convert.ToByte throw OverflowException.
         /// </summary>
         public static ColorRGB FromHSLA(double H, double S, double L, double A)
         {
@@ -93,8 +92,8 @@ namespace TorleNix.Utilities.ColorUtilities
                 double tempr = (temp2 - temp1) / temp2;
 
                 // Hue is scaled to six 60-degree sectors. For example, H = 0.25 gives 1.5, so
-                // sextant 1 with fract 0.5.
-                H *= 6;
+                // sextant 1 with fract 0.5. A full turn (H = 1.0) wraps to sextant 0.
+                H = (H % 1.0) * 6;
                 int sextant = (int)H;
 
                 double fract = H - sextant;

@@ -1,0 +1,11 @@
+namespace Ac.Products
+{
+    /// <summary>
+    /// One key/value pair of a component.
+    /// </summary>
+    public class Parameter
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}
