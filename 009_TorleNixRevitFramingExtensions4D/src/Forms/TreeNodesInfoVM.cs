@@ -1,6 +1,4 @@
 using System;
-using TorleNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
-using TorleNix.Revit.FramingExtensions4D.Classes.Mark;
 using TorleNix.Wpf.Extensions;
 using TorleNix.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB.Structure;
@@ -53,8 +51,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                 (FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
                     "pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\" +
                     "Images\\Tree\\Window_Framing.png", "WindowFraming",
-                    "pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\" +
-                    "Images\\Tree\\Window_Framing.png");
+                    "WindowFraming");
 
         private TreeNodeInfoVM _doorFraming =
             new TreeNodeInfoVM(

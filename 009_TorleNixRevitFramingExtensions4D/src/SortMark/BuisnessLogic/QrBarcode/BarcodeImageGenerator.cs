@@ -25,15 +25,15 @@ namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
             try
             {
                 // PureBarcode leaves out the human-readable text under the bars, and Margin 0 adds
-                // no quiet zone, so the image holds only bars at 600 by 200 pixels.
+                // no quiet zone, so the image holds only bars at the asked size.
                 var writer = new BarcodeWriter<Bitmap>()
                 {
                     Format = BarcodeFormat.CODE_128,
                     Renderer = new BitmapRenderer(),
                     Options = new Code128EncodingOptions()
                     {
-                        Height = 200,
-                        Width = 600,
+                        Height = _h,
+                        Width = _w,
                         Margin = 0,
                         PureBarcode = true,
                     }

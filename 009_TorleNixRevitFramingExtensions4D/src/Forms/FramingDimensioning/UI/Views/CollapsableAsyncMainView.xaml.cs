@@ -8,7 +8,6 @@ using System.Drawing;
 using TorleNix.Wpf.Extensions;
 using TorleNix.Wpf.Preload;
 using TorleNix.Wpf.Styles.Controls;
-using MessageBoxEx;
 using Rectangle = System.Windows.Shapes.Rectangle;
 
 namespace TorleNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

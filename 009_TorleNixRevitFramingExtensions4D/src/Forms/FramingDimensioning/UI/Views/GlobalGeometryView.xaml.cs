@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using TorleNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using Autodesk.Revit.UI.Selection;
 using Binding = System.Windows.Data.Binding;
 using CheckBox = System.Windows.Controls.CheckBox;
 using ContextMenu = System.Windows.Controls.ContextMenu;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using TorleNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Helper;
 using GongSolutions.Wpf.DragDrop;
 using MouseButtonEventArgs = System.Windows.Input.MouseButtonEventArgs;
 

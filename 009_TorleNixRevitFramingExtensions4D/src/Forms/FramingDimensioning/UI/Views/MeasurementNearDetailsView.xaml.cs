@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using TorleNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Helper;
 using GongSolutions.Wpf.DragDrop;
 using MouseButtonEventArgs = System.Windows.Input.MouseButtonEventArgs;
 using UserControl = System.Windows.Controls.UserControl;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using TorleNix.CommonControls.UI.TreeConfiguration.Classes;
-using TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using TorleNix.Wpf.Extensions.Base;
 using TorleNix.Wpf.Extensions.EventsHandlers.WeakAction;
 
@@ -29,6 +28,10 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         public MouseMoveChangeImageTabBase() : base(null, null) {  }
 
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
+        {
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
         {
         }
 
@@ -69,7 +72,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 var floorWoodNonSheetingPath = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood";
 
                 // Any host other than Wall is treated as a floor.
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.Wall)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -99,7 +102,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 var floorMetalSheetingPath = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorMetal";
                 var floorWoodSheetingPath = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorWood";
 
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.Wall)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {

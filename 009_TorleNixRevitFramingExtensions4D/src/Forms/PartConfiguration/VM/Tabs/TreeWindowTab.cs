@@ -1,5 +1,4 @@
 using TorleNix.CommonControls.UI.TreeConfiguration.Classes;
-using TorleNix.Revit.FramingExtensions4D.Classes.Constants;
 
 namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

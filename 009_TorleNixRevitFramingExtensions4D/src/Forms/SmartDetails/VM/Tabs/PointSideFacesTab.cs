@@ -1,5 +1,6 @@
 using TorleNix.CommonControls.UI.TreeConfiguration.Classes;
 using TorleNix.Revit.FramingExtensions4D.Classes.Utils;
+using TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using TorleNix.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

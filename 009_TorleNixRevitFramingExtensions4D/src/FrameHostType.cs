@@ -1,0 +1,9 @@
+namespace TorleNix.Revit.FramingExtensions4D
+{
+    public enum FrameHostType
+    {
+        WallFrame,
+        FloorFrame,
+        RoofFrame
+    }
+}
