@@ -28,14 +28,7 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
     }
 
-    public class ElementType : Element
-    {
-        public ElementType(ElementId id) : base(id)
-        {
-        }
-    }
-
-    public class FamilySymbol : ElementType
+    public class FamilySymbol : Element
     {
         public FamilySymbol(ElementId id) : base(id)
         {

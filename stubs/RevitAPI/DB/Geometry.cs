@@ -50,8 +50,6 @@ namespace Autodesk.Revit.DB
             if (index != 0 && index != 1) throw new ArgumentOutOfRangeException(nameof(index));
             return _endPoints[index];
         }
-
-        public double Length => _endPoints[0].DistanceTo(_endPoints[1]);
     }
 
     public class Line : Curve

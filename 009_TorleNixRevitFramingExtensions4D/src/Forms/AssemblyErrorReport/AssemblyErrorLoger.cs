@@ -27,24 +27,12 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
         private static readonly List<AssemblyErrorReportItem> _items = new List<AssemblyErrorReportItem>();
 
         /// <summary>A copy of the items logged so far, oldest first.</summary>
-        public static IList<AssemblyErrorReportItem> Items
-        {
-            get
-            {
-                lock (_items)
-                {
-                    return _items.ToArray();
-                }
-            }
-        }
+        public static IList<AssemblyErrorReportItem> Items => _items.ToArray();
 
         /// <summary>Adds an item for <paramref name="element"/> to the report.</summary>
         public static void Log(ReportItemType type, Element element, string message)
         {
-            lock (_items)
-            {
-                _items.Add(new AssemblyErrorReportItem(type, element, message));
-            }
+            _items.Add(new AssemblyErrorReportItem(type, element, message));
         }
     }
 }

@@ -7,19 +7,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority
     /// </summary>
     public class PriorityItem<T> : NotifyingSettings
     {
-        private T _item;
         private bool _isSelected;
 
         public PriorityItem(T item)
         {
-            _item = item;
+            Item = item;
         }
 
-        public T Item
-        {
-            get { return _item; }
-            set { Set(ref _item, value); }
-        }
+        public T Item { get; }
 
         public bool IsSelected
         {
