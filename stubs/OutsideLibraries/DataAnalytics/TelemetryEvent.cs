@@ -2,26 +2,17 @@
 // The preloader calls Create to load that library. Nothing is sent anywhere.
 namespace DataAnalytics
 {
-    /// <summary>A telemetry event: holds what it was created with.</summary>
+    /// <summary>A telemetry event.</summary>
     public class TelemetryEvent
     {
-        private TelemetryEvent(string text1, string text2, int number)
+        private TelemetryEvent()
         {
-            Text1 = text1;
-            Text2 = text2;
-            Number = number;
         }
 
-        public string Text1 { get; }
-
-        public string Text2 { get; }
-
-        public int Number { get; }
-
-        /// <summary>Makes the event from the given values; sends nothing.</summary>
+        /// <summary>Makes the event; keeps and sends nothing.</summary>
         public static TelemetryEvent Create(string text1, string text2, int number)
         {
-            return new TelemetryEvent(text1, text2, number);
+            return new TelemetryEvent();
         }
     }
 }

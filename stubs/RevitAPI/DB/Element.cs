@@ -11,10 +11,6 @@ namespace Autodesk.Revit.DB
 
         public int IntegerValue { get; }
 
-        public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
-
-        public override int GetHashCode() => IntegerValue;
-
         public override string ToString() => IntegerValue.ToString();
     }
 
