@@ -93,6 +93,7 @@ namespace TorleNix.Tests.Utilities
             string folder = Path.Combine(Root, "Other");
             string inFolder = Touch(ApplicationData.GetFileNameInFolder(@"x\g.xml", folder, Action.None));
             Assert.Equal(InRoot("Other", "x", "g.xml"), N(inFolder));
+            Touch(ApplicationData.GetFileNameInFolder(@"y\h.xml", folder, Action.None));  // a new subfolder of an existing folder
             Assert.Equal(InRoot("Other", "x", "g1.xml"), N(ApplicationData.GetFullPath(Path.Combine(folder, "x"), "g.xml", Action.AddIndex)));
         }
 
@@ -161,7 +162,7 @@ namespace TorleNix.Tests.Utilities
         public void WritePermissionProbe()
         {
             Assert.True(ApplicationData.CheckWritePermissionsInApplicationDataFolder());
-            Directory.CreateDirectory(InRoot("TorleNix", "Tools"));
+            Directory.CreateDirectory(InRoot("Prod", "Sub"));
             Assert.True(ApplicationData.CheckWritePermissionsInApplicationDataFolder());
 
             string folder = Path.Combine(Root, "probe");

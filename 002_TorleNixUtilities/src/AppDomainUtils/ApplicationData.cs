@@ -240,7 +240,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         public static string GetFileNameInFolder(string FileName,string Folder, FileExistsAction fileExistsAction)
         {
             string FolderLevel123 = Folder;
-            if (!Directory.Exists(FolderLevel123))
+            if (!Directory.Exists(Path.GetDirectoryName(FolderLevel123 + @"\" + FileName)))
             {
                 string[] dirs = FileName.Split('\\');
                 string folderLevel = Folder;
@@ -563,8 +563,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);// Folder from where we can write
 
-            string FolderLevel1 = Path.Combine(Resources.ApplicationData_ProductSip41, Resources.ApplicationData_SubProductSip41);
-            string FolderLevel123 = Path.Combine(FolderLevel0, FolderLevel1);
+            string FolderLevel123 = GetApplicationDataAndToolFolder();
 
             string testPath = FolderLevel123 + @"\test_Permissions.txt";
             if (Directory.Exists(FolderLevel123))
@@ -656,8 +655,8 @@ namespace TorleNix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Returns null for a missing file and for any exception, including failures while
-        /// resolving the path.
+        /// Returns null for a missing file. With catchExceptions, any exception, including failures
+        /// while resolving the path, also gives null; without it, the exception propagates.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -677,6 +676,7 @@ namespace TorleNix.Utilities.AppDomainUtils
             }
             catch (Exception)
             {
+                if (!catchExceptions) throw;
                 return null;
             }
 
@@ -702,8 +702,8 @@ namespace TorleNix.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// Copies then deletes so the move works across folders. Any existing target is removed
-        /// first. Errors are swallowed, so a failure can leave both files or neither change.
+        /// Copies then deletes so the move works across folders. Any existing target is overwritten
+        /// by the copy, so it stays when the copy fails. Errors are swallowed.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
@@ -711,9 +711,9 @@ namespace TorleNix.Utilities.AppDomainUtils
             try
             {
                 string Old = GetFileName(pathOld, false);
-                string New = GetFileName(pathNew, true);
+                string New = GetFileName(pathNew, false);
 
-                File.Copy(Old, New);
+                File.Copy(Old, New, true);
                 File.Delete(Old);
             }
             catch (Exception)
@@ -789,15 +789,15 @@ namespace TorleNix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Returns an empty string when the copy fails. Any existing destination was already
-        /// deleted by GetFileName, even if the copy then fails.
+        /// Returns an empty string when the copy fails. Any existing destination is overwritten by
+        /// the copy, so it stays when the copy fails.
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string fullFilePath = GetFileName(destinationFileName, true);
+            string fullFilePath = GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, fullFilePath);
+                File.Copy(sourceFullFileName, fullFilePath, true);
                 return fullFilePath;
             }
             catch

@@ -240,9 +240,7 @@ namespace TorleNix.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl();
-                // GetHelpUrl returns an empty string, not null, when nothing is set, so the
-                // launcher can still receive an empty link.
-                if (url != null)
+                if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);
                 }

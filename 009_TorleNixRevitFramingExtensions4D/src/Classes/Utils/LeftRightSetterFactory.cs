@@ -66,10 +66,9 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.Utils
         {
             if (setLeftRightInPerpendicularJoins)
             {
-                // The test is negated compared with the method above: a non-90 pitch on the next
-                // segment marks the current end as right, and a 90-degree pitch marks a
-                // T-connection end.
-                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope,
+                // A 90-degree pitch on the next segment makes the current segment's end a right
+                // end; any other pitch makes it a T-connection end.
+                if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope,
                     _bottomToTopDirection), _bottom))
                 {
                     current.IsEndRight = true;

@@ -59,7 +59,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.WorkShop
                     return false;
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(
+                    ReportItemType.CANT_CREATE_VIEW, view,
+                    string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                return false;
+            }
             return true;
         }
 

@@ -145,6 +145,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
                 Width = _widthCollapsed;
                 (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
                 // The title is cleared because it does not fit in the collapsed strip.
+                _title = _title ?? Title;
                 Title ="";
             }
         }
