@@ -35,10 +35,8 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);// Folder from where we can write
 
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
-            string ApplicationData_SubProductSip41 = Resources.ApplicationData_SubProductSip41;
-            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
-            string SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41", ApplicationData_SubProductSip41);
+            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
+            string SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41", Resources.ApplicationData_SubProductSip41);
             // The _HACK AppDomain key, when it is set, overrides whichever sub-product folder was
             // chosen above.
             SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41_HACK",SubProductFolder);
@@ -67,8 +65,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);// Folder from where we can write
 
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
-            string ProductFolder =ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
+            string ProductFolder =ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
             string SubProductFolder = toolName;
 
             string FolderLevel1 = Path.Combine(ProductFolder, SubProductFolder);
@@ -89,8 +86,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);// Folder from where we can write
 
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
-            string ProductFolder =ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
+            string ProductFolder =ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
 
             return Path.Combine(FolderLevel0, ProductFolder);
         }
@@ -106,18 +102,16 @@ namespace TorleNix.Utilities.AppDomainUtils
             FileName = StringUtils.StringUtils.PrepareFileName(FileName);
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData); // Folder from where we can write
 
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
-            string ApplicationData_SubProductSip41 = Resources.ApplicationData_SubProductSip41;
 
 
-            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
-            string SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41", ApplicationData_SubProductSip41);
+            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
+            string SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41", Resources.ApplicationData_SubProductSip41);
 
             // Wood framing, CLT and documentation products share one fixed sub-folder instead of
             // the per-product one.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                SubProductFolder=ConfigAppDomain.GetValue("ApplicationData_SubProductSip41StaticFolder", ApplicationData_SubProductSip41);
+                SubProductFolder=ConfigAppDomain.GetValue("ApplicationData_SubProductSip41StaticFolder", Resources.ApplicationData_SubProductSip41);
             }
             // Applied last so that the override also wins over the static folder chosen above.
             SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip41_HACK", SubProductFolder);
@@ -185,7 +179,7 @@ namespace TorleNix.Utilities.AppDomainUtils
                         do
                         {
 
-                            string sNewFileName = Path.GetFileNameWithoutExtension((string)FileName) + k.ToString() + Path.GetExtension(FileName);
+                            string sNewFileName = Path.GetFileNameWithoutExtension(FileName) + k.ToString() + Path.GetExtension(FileName);
                             sFile = Path.Combine(FolderLevel123, sNewFileName);
                             k += 1;
                         } while (File.Exists(sFile));
@@ -289,7 +283,7 @@ namespace TorleNix.Utilities.AppDomainUtils
                         do
                         {
 
-                            string sNewFileName = Path.GetFileNameWithoutExtension((string)FileName) + k.ToString() + Path.GetExtension(FileName);
+                            string sNewFileName = Path.GetFileNameWithoutExtension(FileName) + k.ToString() + Path.GetExtension(FileName);
                             sFile = Path.Combine(Folder, sNewFileName);
                             k += 1;
                         } while (File.Exists(sFile));
@@ -301,9 +295,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetToolNameFolderName()
         {
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
-
-            return ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
+            return ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
         }
 
 
@@ -343,9 +335,8 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             string FolderLevel0 = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData); // Folder from where we can write
 
-            string ApplicationData_ProductSip41 = Resources.ApplicationData_ProductSip41;
 
-            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", ApplicationData_ProductSip41);
+            string ProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip41", Resources.ApplicationData_ProductSip41);
 
             string FolderLevel1 = Path.Combine(FolderLevel0,ProductFolder);
 
@@ -542,7 +533,7 @@ namespace TorleNix.Utilities.AppDomainUtils
                         do
                         {
 
-                            string sNewFileName = Path.GetFileNameWithoutExtension((string)FileName) + k.ToString() + Path.GetExtension(FileName);
+                            string sNewFileName = Path.GetFileNameWithoutExtension(FileName) + k.ToString() + Path.GetExtension(FileName);
                             sFile = Path.Combine(folder, sNewFileName);
                             k += 1;
                         } while (File.Exists(sFile));

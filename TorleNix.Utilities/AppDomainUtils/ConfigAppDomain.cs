@@ -18,7 +18,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.LibraryPathFull", "");
         }
 
 
@@ -34,7 +34,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -51,7 +51,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TorleNix.Domain.LibraryPath", "").ToString();
+                return GetValue("TorleNix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -65,7 +65,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -89,7 +89,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         /// Returns the default for a missing key or on any error; otherwise it returns ToString of
         /// whatever is stored, even if another caller stored a non-string value.
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -100,13 +100,13 @@ namespace TorleNix.Utilities.AppDomainUtils
                 }
                 else
                 {
-                    return defaulValue;
+                    return defaultValue;
                 }
             }
             catch
             {
             }
-            return defaulValue;
+            return defaultValue;
 
 
         }
@@ -197,7 +197,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -206,13 +206,13 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.ActiveFunction", "");
         }
 
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -222,7 +222,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.DisplayVersion", "");
         }
         public static void SetComponentProgramDataForlder(string programDataForlder)
         {
@@ -231,7 +231,7 @@ namespace TorleNix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsSip41.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip41.ProgramDataForlder", "");
         }
 
 
