@@ -35,8 +35,7 @@ namespace TorleNix.Utilities.ColorUtilities
 
         public static implicit operator Color(ColorRGB rgb)
         {
-            Color c = Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-            return c;
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
 
@@ -68,28 +67,28 @@ namespace TorleNix.Utilities.ColorUtilities
                 A = 1.0f;
             }
 
-            double temp1;
-            double temp2;
+            double min;
+            double max;
 
-            // With zero saturation temp2 equals L and every case collapses to grey, so this preset
-            // only matters when temp2 is 0 or the sextant falls outside 0..5.
+            // With zero saturation max equals L and every case collapses to grey, so this preset
+            // only matters when max is 0 or the sextant falls outside 0..5.
             R = G = B = L;
 
             if (L <= 0.5f)
             {
-                temp2 = L * (1.0 + S);
+                max = L * (1.0 + S);
             }
             else
             {
-                temp2 = L + S - (L * S);
+                max = L + S - (L * S);
             }
 
-            if (temp2 > 0)
+            if (max > 0)
             {
 
-                temp1 = L + L - temp2;
+                min = L + L - max;
 
-                double tempr = (temp2 - temp1) / temp2;
+                double chromaRatio = (max - min) / max;
 
                 // Hue is scaled to six 60-degree sectors. For example, H = 0.25 gives 1.5, so
                 // sextant 1 with fract 0.5. A full turn (H = 1.0) wraps to sextant 0.
@@ -98,56 +97,56 @@ namespace TorleNix.Utilities.ColorUtilities
 
                 double fract = H - sextant;
 
-                double mid = temp2 * tempr * fract;
+                double mid = max * chromaRatio * fract;
 
-                double tempr2 = temp1 + mid;
-                double tempr3 = temp2 - mid;
+                double rising = min + mid;
+                double falling = max - mid;
 
 
                 switch (sextant)
                 {
 
                     case 0:
-                        R = temp2;
-                        G = tempr2;
-                        B = temp1;
+                        R = max;
+                        G = rising;
+                        B = min;
                         break;
                     case 1:
 
-                        R = tempr3;
-                        G = temp2;
-                        B = temp1;
+                        R = falling;
+                        G = max;
+                        B = min;
 
                         break;
                     case 2:
 
-                        R = temp1;
-                        G = temp2;
-                        B = tempr2;
+                        R = min;
+                        G = max;
+                        B = rising;
 
                         break;
                     case 3:
 
 
-                        R = temp1;
-                        G = tempr3;
-                        B = temp2;
+                        R = min;
+                        G = falling;
+                        B = max;
 
                         break;
                     case 4:
 
 
-                        R = tempr2;
-                        G = temp1;
-                        B = temp2;
+                        R = rising;
+                        G = min;
+                        B = max;
 
                         break;
                     case 5:
 
 
-                        R = temp2;
-                        G = temp1;
-                        B = tempr3;
+                        R = max;
+                        G = min;
+                        B = falling;
 
                         break;
                 }
@@ -155,7 +154,7 @@ namespace TorleNix.Utilities.ColorUtilities
 
             // Convert.ToByte rounds to the nearest value rather than truncating, so 0.5 * 255 =
             // 127.5 becomes 128.
-            return new ColorRGB() { R = Convert.ToByte(R * (double)255.0f), G = Convert.ToByte(G * (double)255.0f), B = Convert.ToByte(B * (double)255.0f), A = Convert.ToByte(A * (double)255.0f) };
+            return new ColorRGB() { R = Convert.ToByte(R * 255.0), G = Convert.ToByte(G * 255.0), B = Convert.ToByte(B * 255.0), A = Convert.ToByte(A * 255.0) };
 
         }
 
