@@ -20,14 +20,11 @@ namespace TorleNix.CommonControls.UI.ItemsSelection
         private static void OnLoadedCommandChanged(DependencyObject depObj, DependencyPropertyChangedEventArgs e)
         {
             // Non-FrameworkElement targets and a null or non-ICommand value are ignored.
-            if (depObj is FrameworkElement element && e.NewValue is ICommand)
+            if (depObj is FrameworkElement element && e.NewValue is ICommand command)
             {
-                {
-                    var command = e.NewValue as ICommand;
-                    // Each new value adds another one-shot handler; earlier unfired ones stay
-                    // attached.
-                    element.Loaded += OnElementLoaded(element, command);
-                }
+                // Each new value adds another one-shot handler; earlier unfired ones stay
+                // attached.
+                element.Loaded += OnElementLoaded(element, command);
             }
         }
 
