@@ -1,5 +1,3 @@
-using TorleNix.Wpf.Extensions;
-
 namespace TorleNix.Wpf.Preload
 {
     /// <summary>
