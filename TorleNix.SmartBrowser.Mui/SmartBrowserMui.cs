@@ -24,7 +24,7 @@ namespace TorleNix.SmartBrowser.Mui
             // GetCallingAssembly yields the caller's assembly, so texts are looked up in the
             // caller's resources. NoInlining keeps this method as its own stack frame, so the
             // caller is the right one.
-            return Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, (string)null, (string)null, false, false);
+            return Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
         }
 
         /// <summary>
