@@ -517,7 +517,6 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             tn.Nogging2.PreviewResourceImage = prefix + tn.Nogging2.PreviewResourceImage;
             tn.VerticalNogging.PreviewResourceImage = prefix + tn.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed preview name ("Bracing"), unlike the nodes above.
-            tn.Brace.PreviewResourceImage = tn.Brace.PreviewResourceImage;
             return tn;
         }
 
@@ -618,7 +617,6 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             tn.Nogging.PreviewResourceImage = prefix + tn.Nogging.PreviewResourceImage;
             tn.Nogging2.PreviewResourceImage = prefix + tn.Nogging2.PreviewResourceImage;
             tn.VerticalNogging.PreviewResourceImage = prefix + tn.VerticalNogging.PreviewResourceImage;
-            tn.Brace.PreviewResourceImage = tn.Brace.PreviewResourceImage;
             return tn;
         }
 
@@ -1456,15 +1454,15 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                                         // Nogging items get an index suffix after the computed
                                         // name. The helper's name says the first index gets no
                                         // suffix. Block items use their own index string.
-                                        if (TreeTabItem is NoggingInfoVM tliv)
+                                        if (TreeTabItem is NoggingInfoVM nogging)
                                         {
                                             TreeTabItem.DisplayName = displayName +
                                                                       NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
-                                                                          tliv.Index);
+                                                                          nogging.Index);
                                         }
-                                        else if (TreeTabItem is NoggingBlockVm nbVm)
+                                        else if (TreeTabItem is NoggingBlockVm block)
                                         {
-                                            TreeTabItem.DisplayName = displayName + nbVm.GetIndexString();
+                                            TreeTabItem.DisplayName = displayName + block.GetIndexString();
                                         }
                                         else
                                         {
@@ -1473,7 +1471,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                                     }
 
                                     if (TreeTabItem.TAG != "CustomDisplayName" &&
-                                        TreeTabItem is DoubleTabOpeningRuleParameterProviderBase tb)
+                                        TreeTabItem is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                     {
                                         try
                                         {
@@ -1481,33 +1479,33 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                                             // inside parameter values that are collections. Only
                                             // those collection values are walked and renamed, one
                                             // level deep.
-                                            foreach (RuleParameterExtended tt in tb.RuleParameters)
+                                            foreach (RuleParameterExtended ruleParameter in doubleTabProvider.RuleParameters)
                                             {
-                                                if (tt.ValueObject is
-                                                    ObservableCollectionEx<IRuleParameterExtendedProvider> trl)
-                                                    foreach (IRuleParameterExtendedProvider TreeTabItem2 in trl)
+                                                if (ruleParameter.ValueObject is
+                                                    ObservableCollectionEx<IRuleParameterExtendedProvider> nestedItems)
+                                                    foreach (IRuleParameterExtendedProvider nestedItem in nestedItems)
                                                     {
-                                                        if (TreeTabItem2 != null &&
-                                                            TreeTabItem2.TAG != "CustomHeaderSill" &&
-                                                            TreeTabItem2.TAG != "CustomDisplayName")
+                                                        if (nestedItem != null &&
+                                                            nestedItem.TAG != "CustomHeaderSill" &&
+                                                            nestedItem.TAG != "CustomDisplayName")
                                                         {
-                                                            var displayName2 = GetTabName(Ct,
-                                                                TreeTabItem2.TAG,
-                                                                TreeTabItem2.GroupName,
-                                                                TreeTabItem2.StudsType, mt
+                                                            var nestedDisplayName = GetTabName(Ct,
+                                                                nestedItem.TAG,
+                                                                nestedItem.GroupName,
+                                                                nestedItem.StudsType, mt
                                                             );
-                                                            if (TreeTabItem2 is NoggingInfoVM tliv1)
-                                                                TreeTabItem2.DisplayName = displayName2 +
+                                                            if (nestedItem is NoggingInfoVM nestedNogging)
+                                                                nestedItem.DisplayName = nestedDisplayName +
                                                                     NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(
-                                                                        tliv1.Index);
-                                                            else if (TreeTabItem2 is NoggingBlockVm nbVm1)
+                                                                        nestedNogging.Index);
+                                                            else if (nestedItem is NoggingBlockVm nestedBlock)
                                                             {
-                                                                TreeTabItem2.DisplayName =
-                                                                    displayName2 + nbVm1.GetIndexString();
+                                                                nestedItem.DisplayName =
+                                                                    nestedDisplayName + nestedBlock.GetIndexString();
                                                             }
                                                             else
                                                             {
-                                                                TreeTabItem2.DisplayName = displayName2;
+                                                                nestedItem.DisplayName = nestedDisplayName;
                                                             }
                                                         }
                                                     }
@@ -1541,10 +1539,10 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    string tt = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(tt))
+                    string name = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(name))
                     {
-                        return tt;
+                        return name;
                     }
                 }
             }
