@@ -128,7 +128,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
             // The tree is built after the subscriptions. Its closing refresh needs TreeNodes
             // filled, because a refresh over an empty TreeNodes does nothing.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
@@ -136,20 +136,15 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
         /// which they are declared: Main Element Geometry, Smart Dimensions, Dimensioning Priority,
         /// Note Positioning.
         /// </summary>
-        private void TestInit()
-        { CommonDimensioningInViewTabProvider commonDimensioningInViewTabProvider = new CommonDimensioningInViewTabProvider();
-            DimensioningRulesTabProvider dimensioningRulesTabProvider = new DimensioningRulesTabProvider()
-                ;
-            NonStandartCutsTabProvider nonStandartCutsTabProvider = new NonStandartCutsTabProvider()
-                 ;
-            StandartCutsTabProvider standartCutsTabProvider = new StandartCutsTabProvider()
-                ;
-            OpeningsTabProvider openingsTabProvider = new OpeningsTabProvider()
-                ;
-            MeSlitOnEqualityTabProvider meSlitOnEqualityTabProvider = new MeSlitOnEqualityTabProvider()
-                  ;
-            SmartDimensioningTabProvider smartDimensioningTabProvider = new SmartDimensioningTabProvider()
-               ;
+        private void InitTreeNodes()
+        {
+            CommonDimensioningInViewTabProvider commonDimensioningInViewTabProvider = new CommonDimensioningInViewTabProvider();
+            DimensioningRulesTabProvider dimensioningRulesTabProvider = new DimensioningRulesTabProvider();
+            NonStandartCutsTabProvider nonStandartCutsTabProvider = new NonStandartCutsTabProvider();
+            StandartCutsTabProvider standartCutsTabProvider = new StandartCutsTabProvider();
+            OpeningsTabProvider openingsTabProvider = new OpeningsTabProvider();
+            MeSlitOnEqualityTabProvider meSlitOnEqualityTabProvider = new MeSlitOnEqualityTabProvider();
+            SmartDimensioningTabProvider smartDimensioningTabProvider = new SmartDimensioningTabProvider();
 
             #region Main Element Geometry
             string mainElementTabsCaption = "Main Element Geometry";
@@ -224,17 +219,17 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
 
             NotePositioningTabProvider notePositioningTabProvider = new NotePositioningTabProvider();
             #region Note positioning
-            string noteNotPositioningTabsCaption = "Note Positioning";
+            string notePositioningTabsCaption = "Note Positioning";
             ObservableCollectionEx<ITreeViewTabProvider> notePositioningProviders = new ObservableCollectionEx<ITreeViewTabProvider>()
             {
             #region Note positioning
                 notePositioningTabProvider
                 #endregion
             };
-            TreeViewNodeProvider noteDimensioningTree = new TreeViewNodeProvider(noteNotPositioningTabsCaption, notePositioningProviders, "DimPriority");
-            noteDimensioningTree.ImageResourceName= "pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component" + @"\Forms\Resources\Images\SM\Tree\NotePositioning.png";
+            TreeViewNodeProvider notePositioningTree = new TreeViewNodeProvider(notePositioningTabsCaption, notePositioningProviders, "DimPriority");
+            notePositioningTree.ImageResourceName= "pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component" + @"\Forms\Resources\Images\SM\Tree\NotePositioning.png";
             TreeNodes.Add(dimensioningPriorityTree);
-            TreeNodes.Add(noteDimensioningTree);
+            TreeNodes.Add(notePositioningTree);
             #endregion
 
             // Paints the previews for the current settings before any change happens. The handler
@@ -261,7 +256,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                             // lets the rest refresh.
                             provider.GetType().GetMethod("RefreshTabImages")?.Invoke(provider, new object[] { SAS });
                         }
-                        catch (Exception exx)
+                        catch (Exception)
                         {
 
                         }
