@@ -37,15 +37,11 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
                 {
                     // Find returns the first match, so when several items are selected the
                     // earliest in the list decides the picture.
-                    var _o = settings.DimesnionPrioritys.Priority.Find(x =>
-                            {
-                                return x.IsSelected;
-
-                            });
+                    var selected = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
                     {
                         // An item type with no case below also leaves the base name unchanged.
-                        if (_o != null)
-                            switch (_o.Item)
+                        if (selected != null)
+                            switch (selected.Item)
                             {
                                 case DimensionableItemType.TrimmedEnd:
                                     {

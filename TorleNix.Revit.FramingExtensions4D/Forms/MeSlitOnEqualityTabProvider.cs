@@ -1,4 +1,5 @@
 using TorleNix.CommonControls.UI.TreeConfiguration.Classes;
+using TorleNix.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
 using TorleNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 
 namespace TorleNix.Revit.FramingExtensions4D.Forms
@@ -73,12 +74,12 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             try
             {
                 string imageName = "DimensioningRules";
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.FromTrimsOfJoinedElements)
+                if (settings.PositioningRule == DimensionPositioningRules.FromTrimsOfJoinedElements)
                 {
                     imageName += "TL";
                 }
 
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NearestExtremes)
+                if (settings.PositioningRule == DimensionPositioningRules.NearestExtremes)
                 {
                     imageName += "NS";
                 }
@@ -113,14 +114,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             {
                 string imageName = "NonStandartCuts";
 
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.FromTrimsOfJoinedElements)
+                if (settings.PositioningRule == DimensionPositioningRules.FromTrimsOfJoinedElements)
                 {
 
                     imageName += "TL";
                 }
 
                 else
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NearestExtremes)
+                if (settings.PositioningRule == DimensionPositioningRules.NearestExtremes)
                 {
                     imageName += "NS";
                 }
@@ -157,14 +158,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
             {
                 string imageName = "StandartCuts";
 
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.FromTrimsOfJoinedElements)
+                if (settings.PositioningRule == DimensionPositioningRules.FromTrimsOfJoinedElements)
                 {
 
                     imageName += "TL";
                 }
 
                 else
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NearestExtremes)
+                if (settings.PositioningRule == DimensionPositioningRules.NearestExtremes)
                 {
                     imageName += "NS";
                 }
@@ -214,14 +215,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms
 
                 string imageName = "Openings";
 
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.FromTrimsOfJoinedElements)
+                if (settings.PositioningRule == DimensionPositioningRules.FromTrimsOfJoinedElements)
                 {
 
                     imageName += "TL";
                 }
 
                 else
-                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NearestExtremes)
+                if (settings.PositioningRule == DimensionPositioningRules.NearestExtremes)
                 {
                     imageName += "NS";
                 }
