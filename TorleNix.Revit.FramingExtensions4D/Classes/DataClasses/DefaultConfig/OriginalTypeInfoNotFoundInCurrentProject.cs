@@ -1,3 +1,5 @@
+using TorleNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+
 namespace TorleNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 
 /// <summary>
@@ -47,7 +49,7 @@ public class OriginalTypeInfoNotFoundInCurrentProject
         Depth = commonTypeInfo.Depth;
     }
 
-    public OriginalTypeInfoNotFoundInCurrentProject(TorleNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+    public OriginalTypeInfoNotFoundInCurrentProject(SerializedType commonTypeInfo)
     {
         TypeName = commonTypeInfo.TypeName;
         TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -74,7 +76,7 @@ public class OriginalTypeInfoNotFoundInCurrentProject
         return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName && commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
     }
 
-    public bool IsEqaulTo(TorleNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+    public bool IsEqaulTo(SerializedType commonTypeInfo)
     {
         // `is not null` cannot be bypassed by an overloaded != operator on the serialized type.
         return commonTypeInfo is not null && (commonTypeInfo.TypeName == TypeName && commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
