@@ -10,18 +10,17 @@ namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
 {
     public class BarcodeImageGenerator
     {
-        private int _w = 600;
-        private int _h = 200;
+        private int _width = 600;
+        private int _height = 200;
 
-        public BarcodeImageGenerator(int w, int h)
+        public BarcodeImageGenerator(int width, int height)
         {
-            this._w = w;
-            this._h = h;
+            _width = width;
+            _height = height;
         }
 
         public Bitmap GenerateBarcode(string codedMessage)
         {
-            Bitmap result = null;
             try
             {
                 // PureBarcode leaves out the human-readable text under the bars, and Margin 0 adds
@@ -32,8 +31,8 @@ namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
                     Renderer = new BitmapRenderer(),
                     Options = new Code128EncodingOptions()
                     {
-                        Height = _h,
-                        Width = _w,
+                        Height = _height,
+                        Width = _width,
                         Margin = 0,
                         PureBarcode = true,
                     }
@@ -46,7 +45,7 @@ namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
             {
 
             }
-            return result;
+            return null;
         }
     }
 }

@@ -8,31 +8,28 @@ namespace TorleNix.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode;
 
 public class QrImageGenerator
 {
-    private int _w = 200;
-    private int _h = 200;
-    public QrImageGenerator(int w , int h)
+    private int _width = 200;
+    private int _height = 200;
+    public QrImageGenerator(int width, int height)
     {
-        _w = w;
-        _h = h;
+        _width = width;
+        _height = height;
     }
     public System.Drawing.Bitmap GenerateQrCode(string codedMessage)
     {
-        System.Drawing.Bitmap qrCodeImage = null;
         try
         {
-
-            var bitRenderer = new ZXing.Rendering.BitmapRenderer();
             // Margin is zero, so the image has no quiet zone; error correction H keeps the code
             // readable if part of it is damaged.
             BarcodeWriter<System.Drawing.Bitmap> qrCode = new BarcodeWriter<System.Drawing.Bitmap>
             {
                 Format = BarcodeFormat.QR_CODE,
-                Renderer = bitRenderer,
+                Renderer = new ZXing.Rendering.BitmapRenderer(),
                 Options = new QrCodeEncodingOptions
                 {
                     Margin = 0,
-                    Height = _h,
-                    Width = _w,
+                    Height = _height,
+                    Width = _width,
                     ErrorCorrection = ErrorCorrectionLevel.H
                 }
             };
@@ -43,6 +40,6 @@ public class QrImageGenerator
         catch (Exception)
         {
         }
-        return qrCodeImage;
+        return null;
     }
 }
