@@ -61,8 +61,8 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         /// </summary>
         private string GetBaseImagePath()
         {
-            var xmlPathBaseNonSheathingPart = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
-            var xmlPathBaseWall = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images";
+            var nonSheathingPartsBasePath = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
+            var sheathingPartsBasePath = @"pack://application:,,,/TorleNix.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images";
             // Checked first because the non-sheathing root also contains the wall root text as a
             // prefix, so the order of these branches matters.
             if (this.BaseImagePath.Contains("NonSheathingParts"))
@@ -79,11 +79,11 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                         // Replace swaps only the root prefix and keeps the tab's subfolder, e.g.
                         // "...NonSheathingParts\Images\Tabs\X\" becomes
                         // "...NonSheathingParts\ImagesFloorMetal\Tabs\X\".
-                        return this.BaseImagePath.Replace(xmlPathBaseNonSheathingPart, floorMetalNonSheetingPath);
+                        return this.BaseImagePath.Replace(nonSheathingPartsBasePath, floorMetalNonSheetingPath);
                     }
                     else
                     {
-                        return this.BaseImagePath.Replace(xmlPathBaseNonSheathingPart, floorWoodNonSheetingPath);
+                        return this.BaseImagePath.Replace(nonSheathingPartsBasePath, floorWoodNonSheetingPath);
                     }
 
                 }
@@ -91,7 +91,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return this.BaseImagePath.Replace(xmlPathBaseNonSheathingPart, metalNonSheetingPath);
+                        return this.BaseImagePath.Replace(nonSheathingPartsBasePath, metalNonSheetingPath);
                     }
                 }
 
@@ -106,11 +106,11 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return this.BaseImagePath.Replace(xmlPathBaseWall, floorMetalSheetingPath);
+                        return this.BaseImagePath.Replace(sheathingPartsBasePath, floorMetalSheetingPath);
                     }
                     else
                     {
-                        return this.BaseImagePath.Replace(xmlPathBaseWall, floorWoodSheetingPath);
+                        return this.BaseImagePath.Replace(sheathingPartsBasePath, floorWoodSheetingPath);
                     }
 
                 }
@@ -118,7 +118,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return this.BaseImagePath.Replace(xmlPathBaseWall, metalSheetingPath);
+                        return this.BaseImagePath.Replace(sheathingPartsBasePath, metalSheetingPath);
                     }
                 }
             }
