@@ -20,17 +20,17 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.Selection
 
         private static List<Wall> ElementWallsToWalls(List<Element> selectedWalls)
         {
-            var r = new List<Wall>();
-            foreach (var w in selectedWalls)
+            var walls = new List<Wall>();
+            foreach (var element in selectedWalls)
             {
                 // The category filter can still admit elements that are not Wall instances, so
                 // each element is type-checked and anything else is dropped rather than cast.
-                if (w is Wall wall)
+                if (element is Wall wall)
                 {
-                    r.Add(wall);
+                    walls.Add(wall);
                 }
             }    
-            return r;
+            return walls;
         }
     }
 }

@@ -158,14 +158,14 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.Utils
                 return fromProgramData;
             }
 
-            var Value = FramingConfigurationPathConfigUtils.GetPathSettingsOld();
-            var path = Value.GetPath();
+            var oldPathSettings = FramingConfigurationPathConfigUtils.GetPathSettingsOld();
+            var path = oldPathSettings.GetPath();
             // A missing old path setting is filled with the fixed per-user folder and saved, so
             // later calls find a stored value instead of falling back again.
             if (path == null)
             {
                 path = GetPathToCommonToolFolderNotChanging();
-                FramingConfigurationPathConfigUtils.SetPath(Value, path);
+                FramingConfigurationPathConfigUtils.SetPath(oldPathSettings, path);
             }
 
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
@@ -174,9 +174,7 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.Utils
                 // replaced by GetPathSettings, so the fallback write only affects the stored old
                 // setting, not the returned path.
                 path = FramingConfigurationPathConfigUtils.GetPathSettings();
-                {
-                    path = Path.Combine(path, ConfigAppDomain.GetValue("ApplicationData_SubProductSip41CLT", ""));
-                }
+                path = Path.Combine(path, ConfigAppDomain.GetValue("ApplicationData_SubProductSip41CLT", ""));
             }
 
             return path;

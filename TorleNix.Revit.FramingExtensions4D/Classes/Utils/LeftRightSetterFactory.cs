@@ -6,13 +6,13 @@ namespace TorleNix.Revit.FramingExtensions4D.Classes.Utils
     public static class LeftRightSetterFactory
     {
         public static ILeftRightSetter Create(bool bottom, 
-            bool rotateBySlope, XYZ bottomToTopDirection, bool miter, bool isertRidges,
+            bool rotateBySlope, XYZ bottomToTopDirection, bool miter, bool insertRidges,
             bool applyMitterOffToWallToolMitterTopBottomPlates)
         {
           
             // With ridges inserted, the standard setter is always returned, whatever the mitre
             // flags are.
-            if (isertRidges == false)
+            if (insertRidges == false)
             {
                 // An empty setter is returned when the joint is mitred, or when the mitre-off flag
                 // is false; otherwise ends are still marked.
