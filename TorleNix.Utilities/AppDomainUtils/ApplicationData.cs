@@ -48,7 +48,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
         {
             string applicationDataAndToolFolder = GetApplicationDataAndToolFolder();
-            string path = (applicationDataAndToolFolder = Path.Combine(applicationDataAndToolFolder, folderName));
+            string path = Path.Combine(applicationDataAndToolFolder, folderName);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
             {
                 InputOutputUtilities.CreateDirectory(path);
@@ -233,8 +233,7 @@ namespace TorleNix.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName,string Folder, FileExistsAction fileExistsAction)
         {
-            string FolderLevel123 = Folder;
-            if (!Directory.Exists(Path.GetDirectoryName(FolderLevel123 + @"\" + FileName)))
+            if (!Directory.Exists(Path.GetDirectoryName(Folder + @"\" + FileName)))
             {
                 string[] dirs = FileName.Split('\\');
                 string folderLevel = Folder;
@@ -250,7 +249,7 @@ namespace TorleNix.Utilities.AppDomainUtils
                 }
             }
 
-            string sFile = FolderLevel123 + @"\" + FileName;
+            string sFile = Folder + @"\" + FileName;
 
             if (File.Exists(sFile))
             {
@@ -351,8 +350,7 @@ namespace TorleNix.Utilities.AppDomainUtils
                 }
             }
 
-            string FolderLevel123 = FolderLevel1;
-            string sFile = FolderLevel123 + @"\" + FileName;
+            string sFile = FolderLevel1 + @"\" + FileName;
 
             
             if (File.Exists(sFile))

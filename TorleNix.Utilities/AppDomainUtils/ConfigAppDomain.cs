@@ -93,10 +93,10 @@ namespace TorleNix.Utilities.AppDomainUtils
         {
             try
             {
-                object rslt = AppDomain.CurrentDomain.GetData(code);
-                if (rslt != null)
+                object value = AppDomain.CurrentDomain.GetData(code);
+                if (value != null)
                 {
-                    return rslt.ToString();
+                    return value.ToString();
                 }
                 else
                 {
